@@ -3,8 +3,10 @@
 namespace CynoRex
 {
     using System;
+    using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
 
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
@@ -207,6 +209,283 @@ namespace CynoRex
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetConfigXml([In()] [MarshalAs(UnmanagedType.BStr)] string configXml);
+    }
+
+    [ComImport()]
+    [Guid("15DDD9EB-2A3A-49DF-BA64-90BB2D74BCD7")]
+    [TypeLibType(((short)(2)))]
+    [CoClass(typeof(CodecFFV1Class))]
+    public interface CodecFFV1 : ICodecFFV1
+    {
+    }
+
+    [ComImport()]
+    [Guid("9EAB5018-D435-468A-8A93-165BEDE9AC54")]
+    [TypeLibType(((short)(2)))]
+    [CoClass(typeof(CodecMPEG2Class))]
+    public interface CodecMPEG2 : ICodecMPEG2
+    {
+    }
+
+    [ComImport()]
+    [Guid("1E855C99-D73C-4EA1-82B1-CC2812B65DD2")]
+    [TypeLibType(((short)(2)))]
+    [CoClass(typeof(CodecMPEG4Class))]
+    public interface CodecMPEG4 : ICodecMPEG4
+    {
+    }
+
+    [ComImport()]
+    [Guid("BDB5CFCC-22A5-4296-9D02-85485BEB39E0")]
+    [TypeLibType(((short)(2)))]
+    [CoClass(typeof(FrameImageClass))]
+    public interface FrameImage : IFrameImage
+    {
+    }
+
+    [ComImport()]
+    [Guid("426A841D-896B-4D9B-8B43-1C1DB3E8F47D")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IVideoCaptureEvents
+    {
+        [DispId(1)]
+        void FrameReceived([MarshalAs(UnmanagedType.Interface)] VideoCapture a, [MarshalAs(UnmanagedType.Interface)] FrameImage b);
+
+        [DispId(2)]
+        void StateChanged([MarshalAs(UnmanagedType.Interface)] VideoCapture a, VideoCaptureStateEnum b);
+
+        [DispId(3)]
+        void Error([MarshalAs(UnmanagedType.Interface)] VideoCapture a, int b);
+    }
+
+    public delegate void _IVideoCaptureEvents_FrameReceivedEventHandler(VideoCapture a, FrameImage b);
+
+    public delegate void _IVideoCaptureEvents_StateChangedEventHandler(VideoCapture a, VideoCaptureStateEnum b);
+
+    public delegate void _IVideoCaptureEvents_ErrorEventHandler(VideoCapture a, int b);
+
+    [ComEventInterface(typeof(_IVideoCaptureEvents), typeof(_IVideoCaptureEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _IVideoCaptureEvents_Event
+    {
+        event _IVideoCaptureEvents_FrameReceivedEventHandler FrameReceived;
+
+        event _IVideoCaptureEvents_StateChangedEventHandler StateChanged;
+
+        event _IVideoCaptureEvents_ErrorEventHandler Error;
+    }
+
+    internal sealed class _IVideoCaptureEvents_EventProvider : _IVideoCaptureEvents_Event, IDisposable
+    {
+        private readonly IConnectionPointContainer m_ConnectionPointContainer;
+
+        private readonly List<_IVideoCaptureEvents_SinkHelper> m_aEventSinkHelpers = new List<_IVideoCaptureEvents_SinkHelper>();
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        public _IVideoCaptureEvents_EventProvider(object pointContainer)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer;
+        }
+
+        public event _IVideoCaptureEvents_FrameReceivedEventHandler FrameReceived
+        {
+            add { this.Advise(new _IVideoCaptureEvents_SinkHelper() { m_FrameReceivedDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_FrameReceivedDelegate)); }
+        }
+
+        public event _IVideoCaptureEvents_StateChangedEventHandler StateChanged
+        {
+            add { this.Advise(new _IVideoCaptureEvents_SinkHelper() { m_StateChangedDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_StateChangedDelegate)); }
+        }
+
+        public event _IVideoCaptureEvents_ErrorEventHandler Error
+        {
+            add { this.Advise(new _IVideoCaptureEvents_SinkHelper() { m_ErrorDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_ErrorDelegate)); }
+        }
+
+        private void Advise(_IVideoCaptureEvents_SinkHelper helper)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                if ((this.m_ConnectionPoint == null))
+                {
+                    Guid riid = typeof(_IVideoCaptureEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
+                }
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+        }
+
+        private void Unadvise(Predicate<_IVideoCaptureEvents_SinkHelper> holdsHandler)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                int index = this.m_aEventSinkHelpers.FindIndex(holdsHandler);
+                if ((index >= 0))
+                {
+                    this.m_ConnectionPoint.Unadvise(this.m_aEventSinkHelpers[index].m_dwCookie);
+                    this.m_aEventSinkHelpers.RemoveAt(index);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                foreach (_IVideoCaptureEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers.Clear();
+            }
+        }
+    }
+
+    [ComImport()]
+    [Guid("749B7A09-618C-41E6-BCDA-98D3B5C78211")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IVideoDisplayControlEvents
+    {
+        [DispId(1)]
+        void VideoMouseDown([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+
+        [DispId(2)]
+        void VideoMouseUp([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+
+        [DispId(3)]
+        void VideoMouseMove([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c, int d);
+
+        [DispId(4)]
+        void VideoRMouseDown([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+
+        [DispId(5)]
+        void VideoRMouseUp([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+
+        [DispId(6)]
+        void VideoMouseDblClick([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+    }
+
+    public delegate void _IVideoDisplayControlEvents_VideoMouseDownEventHandler(VideoDisplayControl a, int b, int c);
+
+    public delegate void _IVideoDisplayControlEvents_VideoMouseUpEventHandler(VideoDisplayControl a, int b, int c);
+
+    public delegate void _IVideoDisplayControlEvents_VideoMouseMoveEventHandler(VideoDisplayControl a, int b, int c, int d);
+
+    public delegate void _IVideoDisplayControlEvents_VideoRMouseDownEventHandler(VideoDisplayControl a, int b, int c);
+
+    public delegate void _IVideoDisplayControlEvents_VideoRMouseUpEventHandler(VideoDisplayControl a, int b, int c);
+
+    public delegate void _IVideoDisplayControlEvents_VideoMouseDblClickEventHandler(VideoDisplayControl a, int b, int c);
+
+    [ComEventInterface(typeof(_IVideoDisplayControlEvents), typeof(_IVideoDisplayControlEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _IVideoDisplayControlEvents_Event
+    {
+        event _IVideoDisplayControlEvents_VideoMouseDownEventHandler VideoMouseDown;
+
+        event _IVideoDisplayControlEvents_VideoMouseUpEventHandler VideoMouseUp;
+
+        event _IVideoDisplayControlEvents_VideoMouseMoveEventHandler VideoMouseMove;
+
+        event _IVideoDisplayControlEvents_VideoRMouseDownEventHandler VideoRMouseDown;
+
+        event _IVideoDisplayControlEvents_VideoRMouseUpEventHandler VideoRMouseUp;
+
+        event _IVideoDisplayControlEvents_VideoMouseDblClickEventHandler VideoMouseDblClick;
+    }
+
+    internal sealed class _IVideoDisplayControlEvents_EventProvider : _IVideoDisplayControlEvents_Event, IDisposable
+    {
+        private readonly IConnectionPointContainer m_ConnectionPointContainer;
+
+        private readonly List<_IVideoDisplayControlEvents_SinkHelper> m_aEventSinkHelpers = new List<_IVideoDisplayControlEvents_SinkHelper>();
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        public _IVideoDisplayControlEvents_EventProvider(object pointContainer)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer;
+        }
+
+        public event _IVideoDisplayControlEvents_VideoMouseDownEventHandler VideoMouseDown
+        {
+            add { this.Advise(new _IVideoDisplayControlEvents_SinkHelper() { m_VideoMouseDownDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_VideoMouseDownDelegate)); }
+        }
+
+        public event _IVideoDisplayControlEvents_VideoMouseUpEventHandler VideoMouseUp
+        {
+            add { this.Advise(new _IVideoDisplayControlEvents_SinkHelper() { m_VideoMouseUpDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_VideoMouseUpDelegate)); }
+        }
+
+        public event _IVideoDisplayControlEvents_VideoMouseMoveEventHandler VideoMouseMove
+        {
+            add { this.Advise(new _IVideoDisplayControlEvents_SinkHelper() { m_VideoMouseMoveDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_VideoMouseMoveDelegate)); }
+        }
+
+        public event _IVideoDisplayControlEvents_VideoRMouseDownEventHandler VideoRMouseDown
+        {
+            add { this.Advise(new _IVideoDisplayControlEvents_SinkHelper() { m_VideoRMouseDownDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_VideoRMouseDownDelegate)); }
+        }
+
+        public event _IVideoDisplayControlEvents_VideoRMouseUpEventHandler VideoRMouseUp
+        {
+            add { this.Advise(new _IVideoDisplayControlEvents_SinkHelper() { m_VideoRMouseUpDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_VideoRMouseUpDelegate)); }
+        }
+
+        public event _IVideoDisplayControlEvents_VideoMouseDblClickEventHandler VideoMouseDblClick
+        {
+            add { this.Advise(new _IVideoDisplayControlEvents_SinkHelper() { m_VideoMouseDblClickDelegate = value }); }
+            remove { this.Unadvise(s => value.Equals(s.m_VideoMouseDblClickDelegate)); }
+        }
+
+        private void Advise(_IVideoDisplayControlEvents_SinkHelper helper)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                if ((this.m_ConnectionPoint == null))
+                {
+                    Guid riid = typeof(_IVideoDisplayControlEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
+                }
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+        }
+
+        private void Unadvise(Predicate<_IVideoDisplayControlEvents_SinkHelper> holdsHandler)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                int index = this.m_aEventSinkHelpers.FindIndex(holdsHandler);
+                if ((index >= 0))
+                {
+                    this.m_ConnectionPoint.Unadvise(this.m_aEventSinkHelpers[index].m_dwCookie);
+                    this.m_aEventSinkHelpers.RemoveAt(index);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                foreach (_IVideoDisplayControlEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers.Clear();
+            }
+        }
     }
 }
 #pragma warning restore 1591

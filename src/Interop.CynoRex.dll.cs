@@ -243,7 +243,6 @@ namespace CynoRex {
     [System.Runtime.InteropServices.GuidAttribute("9CA41286-ED2E-456B-9A5C-164717A84DF9")]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(VideoCaptureClass))]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("CynoRex._IVideoCaptureEvents\0\0")]
     public interface VideoCapture : IVideoCapture, _IVideoCaptureEvents_Event {
     }
 
@@ -265,7 +264,6 @@ namespace CynoRex {
     [System.Runtime.InteropServices.GuidAttribute("32FBD980-57C3-416B-810C-E8A8FAF3B248")]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(VideoDisplayControlClass))]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("CynoRex._IVideoDisplayControlEvents\0\0")]
     public interface VideoDisplayControl : IVideoDisplayControl, _IVideoDisplayControlEvents_Event {
     }
 
@@ -432,6 +430,15 @@ namespace CynoRex {
         [System.Runtime.InteropServices.DispIdAttribute(22)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern long GetFilePosition();
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoCaptureEvents_FrameReceivedEventHandler FrameReceived;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoCaptureEvents_StateChangedEventHandler StateChanged;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoCaptureEvents_ErrorEventHandler Error;
     }
     
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
@@ -482,6 +489,24 @@ namespace CynoRex {
         [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UpdateOverlays();
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoDisplayControlEvents_VideoMouseDownEventHandler VideoMouseDown;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoDisplayControlEvents_VideoMouseUpEventHandler VideoMouseUp;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoDisplayControlEvents_VideoMouseMoveEventHandler VideoMouseMove;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoDisplayControlEvents_VideoRMouseDownEventHandler VideoRMouseDown;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoDisplayControlEvents_VideoRMouseUpEventHandler VideoRMouseUp;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event CynoRex._IVideoDisplayControlEvents_VideoMouseDblClickEventHandler VideoMouseDblClick;
     }
     
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
