@@ -20,27 +20,27 @@ namespace CynoRex
         
         public int m_dwCookie;
         
-        public void FrameReceived(VideoCapture a, FrameImage b)
+        public void FrameReceived(VideoCapture sender, FrameImage frame)
         {
             if ((this.m_FrameReceivedDelegate != null))
             {
-                this.m_FrameReceivedDelegate(a, b);
+                this.m_FrameReceivedDelegate(sender, frame);
             }
         }
         
-        public void StateChanged(VideoCapture a, VideoCaptureStateEnum b)
+        public void StateChanged(VideoCapture sender, VideoCaptureStateEnum state)
         {
             if ((this.m_StateChangedDelegate != null))
             {
-                this.m_StateChangedDelegate(a, b);
+                this.m_StateChangedDelegate(sender, state);
             }
         }
         
-        public void Error(VideoCapture a, int b)
+        public void Error(VideoCapture sender, int errorCode)
         {
             if ((this.m_ErrorDelegate != null))
             {
-                this.m_ErrorDelegate(a, b);
+                this.m_ErrorDelegate(sender, errorCode);
             }
         }
         
@@ -71,51 +71,51 @@ namespace CynoRex
         
         public int m_dwCookie;
         
-        public void VideoMouseDown(VideoDisplayControl a, int b, int c)
+        public void VideoMouseDown(VideoDisplayControl sender, int x, int y)
         {
             if ((this.m_VideoMouseDownDelegate != null))
             {
-                this.m_VideoMouseDownDelegate(a, b, c);
+                this.m_VideoMouseDownDelegate(sender, x, y);
             }
         }
         
-        public void VideoMouseUp(VideoDisplayControl a, int b, int c)
+        public void VideoMouseUp(VideoDisplayControl sender, int x, int y)
         {
             if ((this.m_VideoMouseUpDelegate != null))
             {
-                this.m_VideoMouseUpDelegate(a, b, c);
+                this.m_VideoMouseUpDelegate(sender, x, y);
             }
         }
         
-        public void VideoMouseMove(VideoDisplayControl a, int b, int c, int d)
+        public void VideoMouseMove(VideoDisplayControl sender, int x, int y, int buttons)
         {
             if ((this.m_VideoMouseMoveDelegate != null))
             {
-                this.m_VideoMouseMoveDelegate(a, b, c, d);
+                this.m_VideoMouseMoveDelegate(sender, x, y, buttons);
             }
         }
         
-        public void VideoRMouseDown(VideoDisplayControl a, int b, int c)
+        public void VideoRMouseDown(VideoDisplayControl sender, int x, int y)
         {
             if ((this.m_VideoRMouseDownDelegate != null))
             {
-                this.m_VideoRMouseDownDelegate(a, b, c);
+                this.m_VideoRMouseDownDelegate(sender, x, y);
             }
         }
         
-        public void VideoRMouseUp(VideoDisplayControl a, int b, int c)
+        public void VideoRMouseUp(VideoDisplayControl sender, int x, int y)
         {
             if ((this.m_VideoRMouseUpDelegate != null))
             {
-                this.m_VideoRMouseUpDelegate(a, b, c);
+                this.m_VideoRMouseUpDelegate(sender, x, y);
             }
         }
         
-        public void VideoMouseDblClick(VideoDisplayControl a, int b, int c)
+        public void VideoMouseDblClick(VideoDisplayControl sender, int x, int y)
         {
             if ((this.m_VideoMouseDblClickDelegate != null))
             {
-                this.m_VideoMouseDblClickDelegate(a, b, c);
+                this.m_VideoMouseDblClickDelegate(sender, x, y);
             }
         }
         
@@ -249,20 +249,20 @@ namespace CynoRex
     public interface _IVideoCaptureEvents
     {
         [DispId(1)]
-        void FrameReceived([MarshalAs(UnmanagedType.Interface)] VideoCapture a, [MarshalAs(UnmanagedType.Interface)] FrameImage b);
+        void FrameReceived([MarshalAs(UnmanagedType.Interface)] VideoCapture sender, [MarshalAs(UnmanagedType.Interface)] FrameImage frame);
 
         [DispId(2)]
-        void StateChanged([MarshalAs(UnmanagedType.Interface)] VideoCapture a, VideoCaptureStateEnum b);
+        void StateChanged([MarshalAs(UnmanagedType.Interface)] VideoCapture sender, VideoCaptureStateEnum state);
 
         [DispId(3)]
-        void Error([MarshalAs(UnmanagedType.Interface)] VideoCapture a, int b);
+        void Error([MarshalAs(UnmanagedType.Interface)] VideoCapture sender, int errorCode);
     }
 
-    public delegate void _IVideoCaptureEvents_FrameReceivedEventHandler(VideoCapture a, FrameImage b);
+    public delegate void _IVideoCaptureEvents_FrameReceivedEventHandler(VideoCapture sender, FrameImage frame);
 
-    public delegate void _IVideoCaptureEvents_StateChangedEventHandler(VideoCapture a, VideoCaptureStateEnum b);
+    public delegate void _IVideoCaptureEvents_StateChangedEventHandler(VideoCapture sender, VideoCaptureStateEnum state);
 
-    public delegate void _IVideoCaptureEvents_ErrorEventHandler(VideoCapture a, int b);
+    public delegate void _IVideoCaptureEvents_ErrorEventHandler(VideoCapture sender, int errorCode);
 
     [ComEventInterface(typeof(_IVideoCaptureEvents), typeof(_IVideoCaptureEvents_EventProvider))]
     [ComVisible(false)]
@@ -352,35 +352,35 @@ namespace CynoRex
     public interface _IVideoDisplayControlEvents
     {
         [DispId(1)]
-        void VideoMouseDown([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+        void VideoMouseDown([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl sender, int x, int y);
 
         [DispId(2)]
-        void VideoMouseUp([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+        void VideoMouseUp([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl sender, int x, int y);
 
         [DispId(3)]
-        void VideoMouseMove([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c, int d);
+        void VideoMouseMove([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl sender, int x, int y, int buttons);
 
         [DispId(4)]
-        void VideoRMouseDown([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+        void VideoRMouseDown([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl sender, int x, int y);
 
         [DispId(5)]
-        void VideoRMouseUp([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+        void VideoRMouseUp([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl sender, int x, int y);
 
         [DispId(6)]
-        void VideoMouseDblClick([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl a, int b, int c);
+        void VideoMouseDblClick([MarshalAs(UnmanagedType.Interface)] VideoDisplayControl sender, int x, int y);
     }
 
-    public delegate void _IVideoDisplayControlEvents_VideoMouseDownEventHandler(VideoDisplayControl a, int b, int c);
+    public delegate void _IVideoDisplayControlEvents_VideoMouseDownEventHandler(VideoDisplayControl sender, int x, int y);
 
-    public delegate void _IVideoDisplayControlEvents_VideoMouseUpEventHandler(VideoDisplayControl a, int b, int c);
+    public delegate void _IVideoDisplayControlEvents_VideoMouseUpEventHandler(VideoDisplayControl sender, int x, int y);
 
-    public delegate void _IVideoDisplayControlEvents_VideoMouseMoveEventHandler(VideoDisplayControl a, int b, int c, int d);
+    public delegate void _IVideoDisplayControlEvents_VideoMouseMoveEventHandler(VideoDisplayControl sender, int x, int y, int buttons);
 
-    public delegate void _IVideoDisplayControlEvents_VideoRMouseDownEventHandler(VideoDisplayControl a, int b, int c);
+    public delegate void _IVideoDisplayControlEvents_VideoRMouseDownEventHandler(VideoDisplayControl sender, int x, int y);
 
-    public delegate void _IVideoDisplayControlEvents_VideoRMouseUpEventHandler(VideoDisplayControl a, int b, int c);
+    public delegate void _IVideoDisplayControlEvents_VideoRMouseUpEventHandler(VideoDisplayControl sender, int x, int y);
 
-    public delegate void _IVideoDisplayControlEvents_VideoMouseDblClickEventHandler(VideoDisplayControl a, int b, int c);
+    public delegate void _IVideoDisplayControlEvents_VideoMouseDblClickEventHandler(VideoDisplayControl sender, int x, int y);
 
     [ComEventInterface(typeof(_IVideoDisplayControlEvents), typeof(_IVideoDisplayControlEvents_EventProvider))]
     [ComVisible(false)]
