@@ -134,7 +134,7 @@ namespace CynoRex
     [ComImport()]
     [Guid("1043C529-D1FE-44B4-994B-414DF80C46C5")]
     [TypeLibType(((short)(2)))]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class CodecFFV1Class : ICodecFFV1, CodecFFV1
     {
         [DispId(1)]
@@ -161,7 +161,7 @@ namespace CynoRex
     [ComImport()]
     [Guid("C8503D41-39A5-4803-AE0F-544AACC9FEC4")]
     [TypeLibType(((short)(2)))]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class CodecMPEG2Class : ICodecMPEG2, CodecMPEG2
     {
         [DispId(1)]
@@ -188,7 +188,7 @@ namespace CynoRex
     [ComImport()]
     [Guid("FB28E77B-5F04-4B5A-81A7-AC1266D9A2E0")]
     [TypeLibType(((short)(2)))]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class FrameImageClass : IFrameImage, FrameImage
     {
         [DispId(8)]
@@ -199,7 +199,7 @@ namespace CynoRex
     [ComImport()]
     [Guid("3C61F9EA-88E0-483C-8B3D-A8C1D2AE18C2")]
     [TypeLibType(((short)(2)))]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class CodecMPEG4Class : ICodecMPEG4, CodecMPEG4
     {
         [DispId(1)]
