@@ -22,7 +22,7 @@ namespace CynoRex
         
         public void FrameReceived(VideoCapture sender, FrameImage frame)
         {
-            if ((this.m_FrameReceivedDelegate != null))
+            if (this.m_FrameReceivedDelegate != null)
             {
                 this.m_FrameReceivedDelegate(sender, frame);
             }
@@ -30,7 +30,7 @@ namespace CynoRex
         
         public void StateChanged(VideoCapture sender, VideoCaptureStateEnum state)
         {
-            if ((this.m_StateChangedDelegate != null))
+            if (this.m_StateChangedDelegate != null)
             {
                 this.m_StateChangedDelegate(sender, state);
             }
@@ -38,7 +38,7 @@ namespace CynoRex
         
         public void Error(VideoCapture sender, int errorCode)
         {
-            if ((this.m_ErrorDelegate != null))
+            if (this.m_ErrorDelegate != null)
             {
                 this.m_ErrorDelegate(sender, errorCode);
             }
@@ -73,7 +73,7 @@ namespace CynoRex
         
         public void VideoMouseDown(VideoDisplayControl sender, int x, int y)
         {
-            if ((this.m_VideoMouseDownDelegate != null))
+            if (this.m_VideoMouseDownDelegate != null)
             {
                 this.m_VideoMouseDownDelegate(sender, x, y);
             }
@@ -81,7 +81,7 @@ namespace CynoRex
         
         public void VideoMouseUp(VideoDisplayControl sender, int x, int y)
         {
-            if ((this.m_VideoMouseUpDelegate != null))
+            if (this.m_VideoMouseUpDelegate != null)
             {
                 this.m_VideoMouseUpDelegate(sender, x, y);
             }
@@ -89,7 +89,7 @@ namespace CynoRex
         
         public void VideoMouseMove(VideoDisplayControl sender, int x, int y, int buttons)
         {
-            if ((this.m_VideoMouseMoveDelegate != null))
+            if (this.m_VideoMouseMoveDelegate != null)
             {
                 this.m_VideoMouseMoveDelegate(sender, x, y, buttons);
             }
@@ -97,7 +97,7 @@ namespace CynoRex
         
         public void VideoRMouseDown(VideoDisplayControl sender, int x, int y)
         {
-            if ((this.m_VideoRMouseDownDelegate != null))
+            if (this.m_VideoRMouseDownDelegate != null)
             {
                 this.m_VideoRMouseDownDelegate(sender, x, y);
             }
@@ -105,7 +105,7 @@ namespace CynoRex
         
         public void VideoRMouseUp(VideoDisplayControl sender, int x, int y)
         {
-            if ((this.m_VideoRMouseUpDelegate != null))
+            if (this.m_VideoRMouseUpDelegate != null)
             {
                 this.m_VideoRMouseUpDelegate(sender, x, y);
             }
@@ -113,7 +113,7 @@ namespace CynoRex
         
         public void VideoMouseDblClick(VideoDisplayControl sender, int x, int y)
         {
-            if ((this.m_VideoMouseDblClickDelegate != null))
+            if (this.m_VideoMouseDblClickDelegate != null)
             {
                 this.m_VideoMouseDblClickDelegate(sender, x, y);
             }
@@ -310,7 +310,7 @@ namespace CynoRex
         {
             lock (this.m_aEventSinkHelpers)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     Guid riid = typeof(_IVideoCaptureEvents).GUID;
                     this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
@@ -325,7 +325,7 @@ namespace CynoRex
             lock (this.m_aEventSinkHelpers)
             {
                 int index = this.m_aEventSinkHelpers.FindIndex(holdsHandler);
-                if ((index >= 0))
+                if (index >= 0)
                 {
                     this.m_ConnectionPoint.Unadvise(this.m_aEventSinkHelpers[index].m_dwCookie);
                     this.m_aEventSinkHelpers.RemoveAt(index);
@@ -452,7 +452,7 @@ namespace CynoRex
         {
             lock (this.m_aEventSinkHelpers)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     Guid riid = typeof(_IVideoDisplayControlEvents).GUID;
                     this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
@@ -467,7 +467,7 @@ namespace CynoRex
             lock (this.m_aEventSinkHelpers)
             {
                 int index = this.m_aEventSinkHelpers.FindIndex(holdsHandler);
-                if ((index >= 0))
+                if (index >= 0)
                 {
                     this.m_ConnectionPoint.Unadvise(this.m_aEventSinkHelpers[index].m_dwCookie);
                     this.m_aEventSinkHelpers.RemoveAt(index);
